@@ -25,7 +25,7 @@ namespace AutorizaUTIMovel
 
             // Pacientes() is a synchronous web service call on the UI thread, so the page waits
             // until the whole list arrives.
-            foreach (Droid.br.mitaren.srvaplic2.ListaPacientes pacients in bd.Pacientes())
+            foreach (DAOAutorizaUTIMovel.ListaPacientes pacients in bd.Pacientes())
             {
                 Items.Add(pacients.Tipo + " - " + pacients.NroProntuario.ToString() + " - " + pacients.NomPessoa);
             }
@@ -62,7 +62,7 @@ namespace AutorizaUTIMovel
             Items = new ObservableCollection<string>();
 
             // Rebuilds the list each time the page shows, including on return from ValidaUTI.
-            foreach (Droid.br.mitaren.srvaplic2.ListaPacientes pacients in bd.Pacientes())
+            foreach (DAOAutorizaUTIMovel.ListaPacientes pacients in bd.Pacientes())
             {
                 Items.Add(pacients.Tipo + " - " + pacients.NroProntuario.ToString() + " - " + pacients.NomPessoa);
             }
@@ -80,7 +80,7 @@ namespace AutorizaUTIMovel
             Droid.br.mitaren.srvaplic2.AutorizaUTIMovelService bd = new Droid.br.mitaren.srvaplic2.AutorizaUTIMovelService();
             Items = new ObservableCollection<string>();
 
-            foreach (Droid.br.mitaren.srvaplic2.ListaPacientes pacients in bd.Pacientes())
+            foreach (DAOAutorizaUTIMovel.ListaPacientes pacients in bd.Pacientes())
             {
                 Items.Add(pacients.Tipo + " - " + pacients.NroProntuario.ToString() + " - " + pacients.NomPessoa);
             }

@@ -3,6 +3,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using AutorizaUTIMovel.Droid.br.mitaren.srvaplic2;
 using AutorizaUTIMovel;
+using DAOAutorizaUTIMovel;
 
 
 namespace AutorizaUTIMovel
