@@ -86,17 +86,18 @@ namespace AutorizaUTIMovel.Tests
         }
 
         [Fact]
-        public void DecidingAGuiaAlreadyDecidedAlertsAnErrorAndStillCloses()
+        public void DecidingAGuiaAlreadyDecidedAlertsAnErrorAndStaysOpen()
         {
             Tap(1005);
             DecidedByAnotherReviewer();
             Assert.Contains("Alerta: Erro ao Deferir", Type("Deferir"));
-            Assert.IsType<ListPacientes>(CurrentPage);
+            Assert.IsType<ValidaUTI>(CurrentPage);
+            Type("voltar");
 
             Tap(1006);
             DecidedByAnotherReviewer();
             Assert.Contains("Alerta: Erro ao Indeferir", Type("Indeferir"));
-            Assert.IsType<ListPacientes>(CurrentPage);
+            Assert.IsType<ValidaUTI>(CurrentPage);
         }
     }
 }

@@ -53,7 +53,7 @@ namespace AutorizaUTIMovel
             desEspecialidadeSolicitada.Text = GuiaUTI.desFinalizacao;
         }
 
-        private void Indeferir(object sender, EventArgs e)
+        private async void Indeferir(object sender, EventArgs e)
         {
             var retorno = false;
             AutorizaUTIMovelService servico = new AutorizaUTIMovelService();
@@ -66,14 +66,15 @@ namespace AutorizaUTIMovel
             }
             else
             {
-                DisplayAlert("", "Erro ao Indeferir", "OK");
+                await DisplayAlert("", "Erro ao Indeferir", "OK");
+                return;
             }
-            // The page closes whether or not the call succeeded, and without waiting for the alert
-            // to be dismissed.
+            // The page closes on success, without waiting for the alert to be dismissed; on an error
+            // it stays open with the typed observation.
             Navigation.PopAsync();
         }
 
-        private void Deferir(object sender, EventArgs e)
+        private async void Deferir(object sender, EventArgs e)
         {
             AutorizaUTIMovelService servico = new AutorizaUTIMovelService();
             // "D" marks an approval; the observation may be null if the reviewer typed nothing.
@@ -85,7 +86,8 @@ namespace AutorizaUTIMovel
             }
             else
             {
-                DisplayAlert("", "Erro ao Deferir", "OK");
+                await DisplayAlert("", "Erro ao Deferir", "OK");
+                return;
             }
             Navigation.PopAsync();
         }
