@@ -10,7 +10,6 @@ namespace AutorizaUTIMovel.Droid {
 	public partial class Resource {
 		
 		static Resource() {
-			global::Xamarin.Android.Diagnostics.ResourceDiagnostics.EnsureResourceLoaderCreated();
 			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 		}
 		
@@ -23,7 +22,7 @@ namespace AutorizaUTIMovel.Droid {
 			public const int icon = 2130837504;
 			
 			static Drawable() {
-				global::Xamarin.Android.Diagnostics.ResourceDiagnostics.EnsureResourcesLoaded(typeof(global::AutorizaUTIMovel.Droid.Resource));
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 		}
 		
@@ -36,7 +35,7 @@ namespace AutorizaUTIMovel.Droid {
 			public const int loading_indicator = 2130903040;
 			
 			static Layout() {
-				global::Xamarin.Android.Diagnostics.ResourceDiagnostics.EnsureResourcesLoaded(typeof(global::AutorizaUTIMovel.Droid.Resource));
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 		}
 		
@@ -49,7 +48,7 @@ namespace AutorizaUTIMovel.Droid {
 			public const int icon = 2130771968;
 			
 			static Mipmap() {
-				global::Xamarin.Android.Diagnostics.ResourceDiagnostics.EnsureResourcesLoaded(typeof(global::AutorizaUTIMovel.Droid.Resource));
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 		}
 		
@@ -59,7 +58,7 @@ namespace AutorizaUTIMovel.Droid {
 			public const int device_filter = 2130968576;
 			
 			static Xml() {
-				global::Xamarin.Android.Diagnostics.ResourceDiagnostics.EnsureResourcesLoaded(typeof(global::AutorizaUTIMovel.Droid.Resource));
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 		}
 	}
