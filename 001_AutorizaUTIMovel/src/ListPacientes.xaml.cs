@@ -51,8 +51,6 @@ namespace AutorizaUTIMovel
             await Navigation.PushAsync(new ValidaUTI(e.Item.ToString(), seq_Cliente));
             // Don't retain selection
             ((ListView)sender).SelectedItem = null;
-
-            Droid.br.mitaren.srvaplic2.AutorizaUTIMovelService bd = new Droid.br.mitaren.srvaplic2.AutorizaUTIMovelService();
         }
 
         protected override void OnAppearing()

@@ -31,7 +31,7 @@ namespace AutorizaUTIMovel
 
             AutorizaUTIMovelService servico = new AutorizaUTIMovelService();
             // The service is keyed by the patient-info string as received from the caller.
-            GuiaUTI = (GuiaAutorizaMovel)servico.GuiaAutorizaMovel(InforPaciente.ToString());
+            GuiaUTI = servico.GuiaAutorizaMovel(InforPaciente);
             // An internment sequence above zero takes precedence; zero or less falls back to the
             // attendance sequence.
             nroAutorizacao.Text = GuiaUTI.seqInternacaoGuia > 0 ? GuiaUTI.seqInternacaoGuia.ToString() : GuiaUTI.seqAtendimentoGuia.ToString();
@@ -55,11 +55,10 @@ namespace AutorizaUTIMovel
 
         private async void Indeferir(object sender, EventArgs e)
         {
-            var retorno = false;
             AutorizaUTIMovelService servico = new AutorizaUTIMovelService();
             // "I" marks a denial; both sequences are always sent, whichever one was shown as the
             // authorization number.
-            retorno = servico.DefereIndefere(GuiaUTI.seqAtendimentoGuia, GuiaUTI.seqInternacaoGuia, seq_Cliente, desObservacao.Text, "I");
+            var retorno = servico.DefereIndefere(GuiaUTI.seqAtendimentoGuia, GuiaUTI.seqInternacaoGuia, seq_Cliente, desObservacao.Text, "I");
             if (retorno)
             {
                 DisplayAlert("", "Indeferido com Sucesso", "OK");
